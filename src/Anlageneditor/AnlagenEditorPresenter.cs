@@ -257,23 +257,23 @@ namespace QuareTix.GeoTSol.Wartung.Anlageneditor
         internal void KeyMoveRequest(Direction direction, bool shiftPressed, bool altPressed)
         {
             // Shift moves in steps of 10, Alt in steps of 0.1, otherwise in steps of 1, all in
-            // paper units. Shift wins when both keys are held. Oben is a negative Y step.
+            // paper units. Shift wins when both keys are held. North is a negative Y step.
             double d = shiftPressed ? 10 :
                 (altPressed ? 0.1 : 1);
             Point2D v;
 
             switch (direction)
             {
-                case Direction.Oben:
+                case Direction.North:
                     v = new Point2D(0, -d);
                     break;
-                case Direction.Rechts:
+                case Direction.East:
                     v = new Point2D(d, 0);
                     break;
-                case Direction.Unten:
+                case Direction.South:
                     v = new Point2D(0, d);
                     break;
-                case Direction.Links:
+                case Direction.West:
                     v = new Point2D(-d, 0);
                     break;
                 default:

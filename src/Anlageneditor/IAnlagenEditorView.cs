@@ -3,7 +3,6 @@ using System.Drawing;
 using QuareTix.Drawing;
 using QuareTix.GeoTSol.Models;
 using QuareTix.GeoTSol.Wartung.Properties;
-using LibGeotsol;
 
 namespace QuareTix.GeoTSol.Wartung.Anlageneditor
 {

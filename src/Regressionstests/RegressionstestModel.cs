@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using QuareTix.GeoTSol.Database;
 using QuareTix.GeoTSol.Database.Wartung;
-using LibGeotsol;
 
 namespace QuareTix.GeoTSol.Wartung.Regressionstests
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using QuareTix.Drawing;
 using QuareTix.GeoTSol.Database;
-using QuareTix.GeoTSol.Matlab;
-using LibGeotsol;
 
 namespace QuareTix.GeoTSol.Wartung.Waermepumpen
 {

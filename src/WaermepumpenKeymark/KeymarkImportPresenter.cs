@@ -39,7 +39,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             }
 
             _view.ShowStatus("Lade restliche Hersteller aus der Datenbank...");
-            List<FbCompany> restliche = DatabaseAccess.Database.GetCompaniesForProductGroup(FbProductGroup.Heatpump).ToList();
+            List<FbCompany> restliche = DatabaseAccess.Database.GetCompaniesForProductGroup(FbProductGroup.Waermepumpen_Wärmepumpen).ToList();
             //Hersteller entfernen, die schon vorhanden sind.
             foreach (KeymarkHeatpumpList info in _keymarkWaermepumpen)
             {
@@ -309,7 +309,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         {
             switch (_selectedProdukt.Status)
             {
-                case ProduktvergleichStatus.ValuesDiffer:
+                case ProduktvergleichStatus.Unterschiedlich:
                     //Produkte zusammenführen, in DB aktualisieren
                     _selectedProdukt.KeymarkFb.ID = _selectedProdukt.DatenbankWp.ID;
                     _selectedProdukt.KeymarkFb.SetIdInExtendedProperties();
@@ -324,7 +324,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                     // stored state, not the object that was written.
                     _selectedProdukt.UpdateDatenbankWp(DatabaseAccess.Database.GetProduct<FbWaermepumpe>(_selectedProdukt.KeymarkFb.ID));
                     break;
-                case ProduktvergleichStatus.NewProduct:
+                case ProduktvergleichStatus.Neu:
                     //Keymark-Produkt neu anlegen
                     _selectedProdukt.KeymarkFb = KeymarkImportHelper.ConvertKeymarkToFb(_selectedProdukt.KeymarkWp, _selectedHersteller.Company);
                     _selectedProdukt.KeymarkFb.ID = Guid.NewGuid();
@@ -334,16 +334,15 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                     DatabaseAccess.Database.UpdateProduct(_selectedProdukt.KeymarkFb, true);
                     _selectedProdukt.UpdateDatenbankWp(DatabaseAccess.Database.GetProduct<FbWaermepumpe>(_selectedProdukt.KeymarkFb.ID));
                     break;
-                case ProduktvergleichStatus.OnlyInDatabase:
+                case ProduktvergleichStatus.KeymarkDoppelt:
                     DatabaseAccess.Database.DeleteProduct(_selectedProdukt.DatenbankWp.ID);
                     // Removes from the list before the view refresh, so that refresh does not show
                     // the deleted product.
                     _selectedHersteller.Produkte.Remove(_selectedProdukt);
                     break;
-                case ProduktvergleichStatus.Datasheet:
-                case ProduktvergleichStatus.DatasheetAndDifferenz:
+                case ProduktvergleichStatus.RoteKarte:
                 default:
-                    // Datasheet states and any unknown status are not handled here and throw an
+                    // RoteKarte and any unknown status are not handled here and throw an
                     // exception.
                     throw new ArgumentOutOfRangeException();
             }
@@ -385,7 +384,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             // Produkte here is allowed.
             foreach (Produktvergleich produktvergleich in _selectedHersteller.Produkte)
             {
-                if (produktvergleich.Status == ProduktvergleichStatus.NewProduct)
+                if (produktvergleich.Status == ProduktvergleichStatus.Neu)
                 {
                     //Keymark-Produkt neu anlegen
                     produktvergleich.KeymarkFb = KeymarkImportHelper.ConvertKeymarkToFb(produktvergleich.KeymarkWp, _selectedHersteller.Company);
@@ -408,7 +407,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         {
             foreach (Produktvergleich produktvergleich in _selectedHersteller.Produkte)
             {
-                if (produktvergleich.Status == ProduktvergleichStatus.ValuesDiffer)
+                if (produktvergleich.Status == ProduktvergleichStatus.Unterschiedlich)
                 {
                     //Produkte zusammenführen, in DB aktualisieren
                     produktvergleich.KeymarkFb.ID = produktvergleich.DatenbankWp.ID;

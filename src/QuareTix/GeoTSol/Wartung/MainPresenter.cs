@@ -1,0 +1,89 @@
+using System.Configuration;
+using System.Linq;
+using QuareTix.GeoTSol.Database;
+using QuareTix.GeoTSol.Wartung.Anlageneditor;
+using QuareTix.GeoTSol.Wartung.Regressionstests;
+using QuareTix.GeoTSol.Wartung.Waermepumpen;
+using QuareTix.GeoTSol.Wartung.WaermepumpenKeymark;
+
+namespace QuareTix.GeoTSol.Wartung
+{
+    /// <summary>
+    /// Offers the databases of the config file and opens the maintenance tools; the database
+    /// tools connect to the chosen database first.
+    /// </summary>
+    class MainPresenter
+    {
+        private readonly IMainView _view;
+        private DatabaseConfig _selectedDatabase;
+
+        public MainPresenter(IMainView view)
+        {
+            _view = view;
+        }
+
+        #region Ereignisse vom Hauptfenster
+
+        internal void ViewOpenRequest()
+        {
+            _view.PossibleDatabases = ConfigurationManager.ConnectionStrings.Cast<ConnectionStringSettings>()
+                .Select(c => new DatabaseConfig { Name = c.Name, ConnectionString = c.ConnectionString })
+                .ToArray();
+        }
+
+        internal void DatabaseSelectedRequest(DatabaseConfig database)
+        {
+            _selectedDatabase = database;
+        }
+
+        internal AnlagenEditorView OpenAnlageneditorRequest()
+        {
+            var view = new AnlagenEditorView();
+            view.SetPresenter(new AnlagenEditorPresenter(view));
+            view.Show();
+            return view;
+        }
+
+        internal BetriebspunkteView OpenBetriebspunkteRequest()
+        {
+            ConnectDatabase();
+            var view = new BetriebspunkteView();
+            view.SetPresenter(new BetriebspunktePresenter(view));
+            view.Show();
+            return view;
+        }
+
+        internal KeymarkCsvView OpenKeymarkCsvRequest()
+        {
+            var view = new KeymarkCsvView();
+            view.SetPresenter(new KeymarkCsvPresenter(view));
+            view.Show();
+            return view;
+        }
+
+        internal KeymarkImportView OpenKeymarkImportRequest()
+        {
+            ConnectDatabase();
+            var view = new KeymarkImportView();
+            view.SetPresenter(new KeymarkImportPresenter(view));
+            view.Show();
+            return view;
+        }
+
+        internal RegressionstestsView OpenRegressionstestsRequest()
+        {
+            var view = new RegressionstestsView();
+            view.SetPresenter(new RegressionstestsPresenter(view));
+            view.Show();
+            return view;
+        }
+
+        #endregion
+
+        private void ConnectDatabase()
+        {
+            DatabaseAccess.ConnectionString = _selectedDatabase.ConnectionString;
+            DatabaseAccess.Connect();
+        }
+    }
+}
