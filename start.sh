@@ -16,15 +16,14 @@ trap 'kill $site 2>/dev/null || true' EXIT
 
 config=src/bin/Debug/net48/QuareTix.GeoTSol.Wartung.exe.config
 python3 - "$config" "$root" <<'PY'
-import sys, xml.etree.ElementTree as ET
+import re, sys
 path, root = sys.argv[1], sys.argv[2]
-tree = ET.parse(path)
 values = {'KeymarkBaseUrl': 'http://127.0.0.1:8089', 'KeymarkBaseFolder': root + '/run/Keymark',
           'RegressionstestsFolder': root + '/run/Regressionstests'}
-for setting in tree.iter('setting'):
-    if setting.get('name') in values:
-        setting.find('value').text = values[setting.get('name')]
-tree.write(path, encoding='utf-8', xml_declaration=True)
+text = open(path, encoding='utf-8').read()
+for name, value in values.items():
+    text = re.sub(r'(<setting name="%s"[^>]*>\s*<value>)[^<]*' % name, lambda m: m.group(1) + value, text)
+open(path, 'w', encoding='utf-8').write(text)
 PY
 
 cd src
