@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace QuareTix.GeoTSol.Database.Wartung
@@ -31,10 +32,14 @@ namespace QuareTix.GeoTSol.Database.Wartung
         public DateTime KeymarkDate { get; set; }
         public string Folder { get; set; }
         public bool HasKeymarkProducts { get; set; }
-        public bool Ignored => throw new NotImplementedException();
+        public bool Ignored => Count > 0 && this.All(p => p.ImportStatus == KeymarkImportStatus.Ignoriert);
         public bool HasAlternateCompanyName { get; set; }
         public List<Produktvergleich> Produkte { get; } = new List<Produktvergleich>();
 
-        public new void Clear() => throw new NotImplementedException();
+        public new void Clear()
+        {
+            base.Clear();
+            Produkte.Clear();
+        }
     }
 }
