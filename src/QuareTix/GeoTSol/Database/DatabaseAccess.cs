@@ -1,4 +1,5 @@
 using System;
+using Npgsql;
 
 namespace QuareTix.GeoTSol.Database
 {
@@ -8,12 +9,32 @@ namespace QuareTix.GeoTSol.Database
     /// </summary>
     public static class DatabaseAccess
     {
+        [ThreadStatic]
+        private static NpgsqlConnection _connection;
+
         public static string ConnectionString { get; set; }
 
-        public static IDatabase Database => throw new NotImplementedException();
+        /// <summary>
+        /// The database over the connection of the calling thread (opened there by Connect).
+        /// </summary>
+        public static IDatabase Database => new PostgresDatabase(_connection);
 
-        public static void Connect() => throw new NotImplementedException();
+        /// <summary>
+        /// Opens the calling thread's connection to ConnectionString; a previous one of this
+        /// thread is closed first.
+        /// </summary>
+        public static void Connect()
+        {
+            Disconnect();
+            var connection = new NpgsqlConnection(ConnectionString);
+            connection.Open();
+            _connection = connection;
+        }
 
-        public static void Disconnect() => throw new NotImplementedException();
+        public static void Disconnect()
+        {
+            _connection?.Dispose();
+            _connection = null;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Linq;
 
 namespace QuareTix.GeoTSol.Database
 {
@@ -8,7 +9,15 @@ namespace QuareTix.GeoTSol.Database
 
     public static class FbDatasourceExtensions
     {
-        public static string Text(this FbDatasource datasource) => throw new NotImplementedException();
+        public static string Text(this FbDatasource datasource)
+        {
+            switch (datasource)
+            {
+                case FbDatasource.Datenblatt: return "Datenblatt";
+                case FbDatasource.Keymark: return "Keymark";
+                default: return "unbekannt";
+            }
+        }
     }
 
     public class FbProduct
@@ -26,6 +35,22 @@ namespace QuareTix.GeoTSol.Database
         public DateTime UpdatedAt { get; set; }
         public string UpdatedBy { get; set; }
 
-        public void SetIdInExtendedProperties() => throw new NotImplementedException();
+        /// <summary>
+        /// The extended properties as stored with the product: what a product type adds.
+        /// </summary>
+        public XElement ExtendedProperties { get; set; } = new XElement("ExtendedProperties");
+
+        public void SetIdInExtendedProperties()
+            => ExtendedProperties.SetAttributeValue("ID", ID);
+
+        /// <summary>
+        /// Writes the product type's values into the extended properties before they are stored.
+        /// </summary>
+        internal virtual void WriteExtendedProperties() { }
+
+        /// <summary>
+        /// Reads the product type's values from the extended properties after loading.
+        /// </summary>
+        internal virtual void ReadExtendedProperties() { }
     }
 }
