@@ -12,7 +12,7 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         /// <summary>
         /// Folder holding the scanned CSV files (CSV) and their archives (Archiv).
         /// </summary>
-        [System.Configuration.UserScopedSetting]
+        [System.Configuration.ApplicationScopedSetting]
         [System.Configuration.DefaultSettingValue(@"C:\Keymark")]
         public string KeymarkBaseFolder
         {
@@ -23,7 +23,7 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         /// <summary>
         /// Base address of the Heat Pump Keymark web site.
         /// </summary>
-        [System.Configuration.UserScopedSetting]
+        [System.Configuration.ApplicationScopedSetting]
         [System.Configuration.DefaultSettingValue("https://www.heatpumpkeymark.com")]
         public string KeymarkBaseUrl
         {
@@ -34,7 +34,7 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         /// <summary>
         /// Folder with the subfolders verified-results and results.
         /// </summary>
-        [System.Configuration.UserScopedSetting]
+        [System.Configuration.ApplicationScopedSetting]
         [System.Configuration.DefaultSettingValue(@"C:\Regressionstests")]
         public string RegressionstestsFolder
         {
