@@ -80,7 +80,7 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
             // COL_Ergebnisse_Name
             // 
             this.COL_Ergebnisse_Name.Text = "Name";
-            this.COL_Ergebnisse_Name.Width = 260;
+            this.COL_Ergebnisse_Name.Width = 200;
             // 
             // COL_Ergebnisse_Status
             // 
@@ -105,7 +105,7 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
             // COL_Ergebnisse_Fehlermeldung
             // 
             this.COL_Ergebnisse_Fehlermeldung.Text = "Fehlermeldung";
-            this.COL_Ergebnisse_Fehlermeldung.Width = 250;
+            this.COL_Ergebnisse_Fehlermeldung.Width = 330;
             // 
             // LBL_Items
             // 
