@@ -108,7 +108,7 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Csv("Gamma", "G1", "Brine/Water");
             Csv("Omega", "O1", "Exhaust air/Water");
             Firma("Gamma GmbH", "Gamma");
-            Firma("Delta");
+            Produkt(Firma("Delta"), "D1", FbDatasource.Datenblatt);
             Oeffnen();
 
             _presenter.ReadAllCsvFilesRequest();
@@ -126,11 +126,12 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Assert.Equal("7/35:6100/1400/Nenn 7/55:5500/1900/Nenn", Punkte("Luft"));
             Assert.Equal(1.5, alpha.Single(wp => wp.Name == "Sole").KaeltemittelMenge);
 
-            // Name, Status, ignoriert, Fehler, Warnungen
-            Assert.Equal(new[] { "Alpha", "neu", "1", "3", "2" }, Zeile("LST_Hersteller", "Alpha").Take(5));
-            Assert.Equal(new[] { "Gamma", "!=", "-", "-", "-" }, Zeile("LST_Hersteller", "Gamma").Take(5));
-            Assert.Equal("ignoriert", Zeile("LST_Hersteller", "Omega")[1]);
-            Assert.Equal("---", Zeile("LST_Hersteller", "Delta")[1]);
+            // Name, Status, ignoriert, Fehler, Warnungen (die Auswahl frischt die Zeile auf)
+            string[] HerstellerZeile(string name) { _presenter.ManufacturerSelectedRequest(Hersteller(name)); return Zeile("LST_Hersteller", name).Take(5).ToArray(); }
+            Assert.Equal(new[] { "Alpha", "neu", "1", "3", "2" }, HerstellerZeile("Alpha"));
+            Assert.Equal(new[] { "Gamma", "!=", "-", "-", "-" }, HerstellerZeile("Gamma"));
+            Assert.Equal("ignoriert", HerstellerZeile("Omega")[1]);
+            Assert.Equal("---", HerstellerZeile("Delta")[1]);
             Assert.Equal("Gamma GmbH", Hersteller("Gamma").Company.Name);
         }
 
