@@ -112,10 +112,10 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
                     Interlocked.Increment(ref count);
                     context.Post(x =>
                     {
+                        _view.UpdateCompany(company);
                         if (count < _companies.Count)
                         {
                             _view.ShowStatus($"Hersteller {count}/{_companies.Count}");
-                            _view.UpdateCompany(company);
                         }
                         else
                         {
@@ -224,8 +224,9 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // slows down near the surface; a large enough delta passes through the centre.
             var length          = v.Length / 10 * delta;
             Point3D position    = _camera.Position + length * v.Normalized;
-            // The new camera is not redrawn here; the picture updates on the next redraw.
+            // The new camera is drawn at once.
             _camera             = new Camera(position, _camera.Look, _camera.Up, _camera.FOV, _camera.Film);            
+            UpdateGrafik(_camera);
         }
 
         internal void MouseMoveRequest(Point2D screen)

@@ -85,9 +85,8 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
                     _quads[index++] = new Quadrilateral(new[] { quad00, quad01, quad11, quad10 });
                 }
             }
-            // Fixed index into the cell array; it throws IndexOutOfRangeException when the grid
-            // has 500 cells or fewer.
-            _hovered = _quads[500];
+            // A new scene has no hovered cell; the next mouse move over the graphic sets it.
+            _hovered = null;
         }
 
         public Bitmap GetHeightMap(Camera camera)
