@@ -65,7 +65,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             this.LST_Hersteller.Location = new System.Drawing.Point(12, 12);
             this.LST_Hersteller.MultiSelect = false;
             this.LST_Hersteller.Name = "LST_Hersteller";
-            this.LST_Hersteller.Size = new System.Drawing.Size(340, 240);
+            this.LST_Hersteller.Size = new System.Drawing.Size(340, 220);
             this.LST_Hersteller.TabIndex = 0;
             this.LST_Hersteller.UseCompatibleStateImageBehavior = false;
             this.LST_Hersteller.View = System.Windows.Forms.View.Details;
@@ -74,21 +74,21 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // COL_HerstellerName
             // 
             this.COL_HerstellerName.Text = "Hersteller";
-            this.COL_HerstellerName.Width = 190;
+            this.COL_HerstellerName.Width = 160;
             // 
             // COL_HerstellerFehler
             // 
             this.COL_HerstellerFehler.Text = "mit Fehlern";
-            this.COL_HerstellerFehler.Width = 70;
+            this.COL_HerstellerFehler.Width = 80;
             // 
             // COL_HerstellerWarnungen
             // 
             this.COL_HerstellerWarnungen.Text = "mit Warnungen";
-            this.COL_HerstellerWarnungen.Width = 75;
+            this.COL_HerstellerWarnungen.Width = 95;
             // 
             // BT_TestAlleCOP
             // 
-            this.BT_TestAlleCOP.Location = new System.Drawing.Point(12, 258);
+            this.BT_TestAlleCOP.Location = new System.Drawing.Point(12, 238);
             this.BT_TestAlleCOP.Name = "BT_TestAlleCOP";
             this.BT_TestAlleCOP.Size = new System.Drawing.Size(100, 23);
             this.BT_TestAlleCOP.TabIndex = 1;
@@ -106,10 +106,10 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             this.COL_ProduktWarnungen});
             this.LST_Produkte.FullRowSelect = true;
             this.LST_Produkte.HideSelection = false;
-            this.LST_Produkte.Location = new System.Drawing.Point(12, 293);
+            this.LST_Produkte.Location = new System.Drawing.Point(12, 267);
             this.LST_Produkte.MultiSelect = false;
             this.LST_Produkte.Name = "LST_Produkte";
-            this.LST_Produkte.Size = new System.Drawing.Size(340, 210);
+            this.LST_Produkte.Size = new System.Drawing.Size(340, 190);
             this.LST_Produkte.TabIndex = 2;
             this.LST_Produkte.UseCompatibleStateImageBehavior = false;
             this.LST_Produkte.View = System.Windows.Forms.View.Details;
@@ -118,22 +118,22 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // COL_ProduktName
             // 
             this.COL_ProduktName.Text = "Produkt";
-            this.COL_ProduktName.Width = 210;
+            this.COL_ProduktName.Width = 185;
             // 
             // COL_ProduktFehler
             // 
             this.COL_ProduktFehler.Text = "Fehler";
-            this.COL_ProduktFehler.Width = 55;
+            this.COL_ProduktFehler.Width = 60;
             // 
             // COL_ProduktWarnungen
             // 
             this.COL_ProduktWarnungen.Text = "Warnungen";
-            this.COL_ProduktWarnungen.Width = 70;
+            this.COL_ProduktWarnungen.Width = 90;
             // 
             // BT_TestCOP
             // 
             this.BT_TestCOP.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.BT_TestCOP.Location = new System.Drawing.Point(12, 509);
+            this.BT_TestCOP.Location = new System.Drawing.Point(12, 463);
             this.BT_TestCOP.Name = "BT_TestCOP";
             this.BT_TestCOP.Size = new System.Drawing.Size(100, 23);
             this.BT_TestCOP.TabIndex = 3;
@@ -145,7 +145,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 
             this.LBL_Produkt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.LBL_Produkt.AutoSize = true;
-            this.LBL_Produkt.Location = new System.Drawing.Point(12, 540);
+            this.LBL_Produkt.Location = new System.Drawing.Point(12, 492);
             this.LBL_Produkt.Name = "LBL_Produkt";
             this.LBL_Produkt.Size = new System.Drawing.Size(16, 13);
             this.LBL_Produkt.TabIndex = 4;
@@ -154,12 +154,12 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // TXT_Meldungen
             // 
             this.TXT_Meldungen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.TXT_Meldungen.Location = new System.Drawing.Point(12, 558);
+            this.TXT_Meldungen.Location = new System.Drawing.Point(12, 510);
             this.TXT_Meldungen.Multiline = true;
             this.TXT_Meldungen.Name = "TXT_Meldungen";
             this.TXT_Meldungen.ReadOnly = true;
             this.TXT_Meldungen.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.TXT_Meldungen.Size = new System.Drawing.Size(340, 110);
+            this.TXT_Meldungen.Size = new System.Drawing.Size(340, 100);
             this.TXT_Meldungen.TabIndex = 5;
             this.TXT_Meldungen.WordWrap = false;
             // 
@@ -174,7 +174,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             this.groupBox1.Controls.Add(this.BT_ResetGrafik);
             this.groupBox1.Location = new System.Drawing.Point(360, 6);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(728, 50);
+            this.groupBox1.Size = new System.Drawing.Size(588, 50);
             this.groupBox1.TabIndex = 6;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Grafik";
@@ -235,7 +235,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             this.PIC_Grafik.BackColor = System.Drawing.Color.White;
             this.PIC_Grafik.Location = new System.Drawing.Point(360, 62);
             this.PIC_Grafik.Name = "PIC_Grafik";
-            this.PIC_Grafik.Size = new System.Drawing.Size(728, 570);
+            this.PIC_Grafik.Size = new System.Drawing.Size(588, 530);
             this.PIC_Grafik.TabIndex = 7;
             this.PIC_Grafik.TabStop = false;
             this.PIC_Grafik.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PIC_Grafik_MouseDown);
@@ -249,7 +249,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 
             this.LBL_GrafikStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.LBL_GrafikStatus.AutoSize = true;
-            this.LBL_GrafikStatus.Location = new System.Drawing.Point(360, 638);
+            this.LBL_GrafikStatus.Location = new System.Drawing.Point(360, 598);
             this.LBL_GrafikStatus.Name = "LBL_GrafikStatus";
             this.LBL_GrafikStatus.Size = new System.Drawing.Size(0, 13);
             this.LBL_GrafikStatus.TabIndex = 8;
@@ -258,7 +258,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 
             this.LBL_CameraStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.LBL_CameraStatus.AutoSize = true;
-            this.LBL_CameraStatus.Location = new System.Drawing.Point(360, 656);
+            this.LBL_CameraStatus.Location = new System.Drawing.Point(360, 616);
             this.LBL_CameraStatus.Name = "LBL_CameraStatus";
             this.LBL_CameraStatus.Size = new System.Drawing.Size(0, 13);
             this.LBL_CameraStatus.TabIndex = 9;
@@ -267,7 +267,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 
             this.LBL_Status.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.LBL_Status.AutoSize = true;
-            this.LBL_Status.Location = new System.Drawing.Point(12, 676);
+            this.LBL_Status.Location = new System.Drawing.Point(12, 618);
             this.LBL_Status.Name = "LBL_Status";
             this.LBL_Status.Size = new System.Drawing.Size(0, 13);
             this.LBL_Status.TabIndex = 10;
@@ -276,7 +276,7 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 698);
+            this.ClientSize = new System.Drawing.Size(960, 640);
             this.Controls.Add(this.LST_Hersteller);
             this.Controls.Add(this.BT_TestAlleCOP);
             this.Controls.Add(this.LST_Produkte);

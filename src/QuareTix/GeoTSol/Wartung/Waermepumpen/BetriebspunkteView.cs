@@ -214,8 +214,13 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
                 _presenter.MouseWheelRequest(e.Delta / 120.0);
         }
 
+        /// <summary>
+        /// The wheel goes to the focused control, so the graphic takes the focus while the mouse
+        /// is over it.
+        /// </summary>
         private void PIC_Grafik_MouseEnter(object sender, EventArgs e)
         {
+            PIC_Grafik.Focus();
             if (EventsAllowed)
                 _presenter.MouseEnterRequest();
         }
