@@ -36,7 +36,9 @@ namespace QuareTix.GeoTSol.Wartung.Anlageneditor
 		{
 			this._eventsAllowedCounter = 0;
 
+			this.SuspendEvents();
 			this.InitializeComponent();
+			this.ResumeEvents();
 
 			this.BOX_Anlage.KeyDown += this.BOX_Anlage_KeyDown;
 			this.BOX_Anlage.KeyPress += this.BOX_Anlage_KeyPress;
