@@ -175,6 +175,11 @@ namespace QuareTix.GeoTSol.Wartung.Anlageneditor
                 _draggedIntermediatePoint.connection.IntermediatePoints[_draggedIntermediatePoint.pos] = paperPos - _draggingOffset;
                 UpdateView();
             }
+            else if (_draggedPort is not null)
+            {
+                _draggedPort.Position = paperPos - _draggingOffset;
+                UpdateView();
+            }
             else if (_draggedPort is null)
             { 
                 HitTestInfo info = new(paperPos);

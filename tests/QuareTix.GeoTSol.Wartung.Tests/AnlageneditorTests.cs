@@ -101,6 +101,20 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Assert.StartsWith("X/Y = ", Find<Label>("LBL_Status").Text);
         }
 
+        [Fact]
+        public void Ziehen_verschiebt_einen_Port()
+        {
+            DrawingPort port = Plant.Connections.Single(v => v.Von.FullName == "WP.Vorlauf").Von;
+            Point2D vorher = port.Position;
+            Point2D start = Dc.PaperToScreen(vorher);
+
+            Maus("OnMouseDown", start);
+            Maus("OnMouseMove", new Point2D(start.X + 30, start.Y));
+            Maus("OnMouseUp", new Point2D(start.X + 30, start.Y));
+
+            Assert.Equal(vorher.X + 30 / Dc.Massstab, port.Position.X, 3);
+        }
+
         [Theory]
         [InlineData(false, Keys.Up, 0, -1)]
         [InlineData(false, Keys.Right | Keys.Shift, 10, 0)]
