@@ -78,7 +78,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, ReadCsvFilesForManufacturerParallel));
 
             //UI updaten
-            while (_anzahlEingelesen < _keymarkWaermepumpen.Count)
+            while (_anzahlEingelesen < _keymarkWaermepumpen.Count || !_fertig.IsEmpty)
             {
                 // Workers only enqueue finished entries, and all view updates happen here on the
                 // UI thread, because the view must not be touched from pool threads.
@@ -124,7 +124,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, CompareProductsParallel));
 
             //UI updaten
-            while (_anzahlEingelesen < _keymarkWaermepumpen.Count)
+            while (_anzahlEingelesen < _keymarkWaermepumpen.Count || !_fertig.IsEmpty)
             {
                 while (_fertig.TryDequeue(out KeymarkHeatpumpList info))
                 {

@@ -126,8 +126,8 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Assert.Equal("7/35:6100/1400/Nenn 7/55:5500/1900/Nenn", Punkte("Luft"));
             Assert.Equal(1.5, alpha.Single(wp => wp.Name == "Sole").KaeltemittelMenge);
 
-            // Name, Status, ignoriert, Fehler, Warnungen (die Auswahl frischt die Zeile auf)
-            string[] HerstellerZeile(string name) { _presenter.ManufacturerSelectedRequest(Hersteller(name)); return Zeile("LST_Hersteller", name).Take(5).ToArray(); }
+            // Name, Status, ignoriert, Fehler, Warnungen
+            string[] HerstellerZeile(string name) => Zeile("LST_Hersteller", name).Take(5).ToArray();
             Assert.Equal(new[] { "Alpha", "neu", "1", "3", "2" }, HerstellerZeile("Alpha"));
             Assert.Equal(new[] { "Gamma", "!=", "-", "-", "-" }, HerstellerZeile("Gamma"));
             Assert.Equal("ignoriert", HerstellerZeile("Omega")[1]);
