@@ -28,7 +28,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         private readonly IKeymarkCsvView _view;
         private readonly BackgroundWorker _worker = new BackgroundWorker();
         private System.Threading.Timer _timer;
-        private const string KEYMARK_BASE_URL = @"https://www.heatpumpkeymark.com";
+        private readonly object _timerLock = new object();
+        private static string KEYMARK_BASE_URL => Properties.Settings.Default.KeymarkBaseUrl;
 
         #endregion
 
@@ -88,14 +89,27 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             Directory.CreateDirectory(KeymarkCsvHelper.ArchiveTodayFolder);
 
             // Polls the copy progress every second from a pool thread, so SetArchivierenStatus
-            // marshals itself onto the UI thread. The timer runs until ArchivierenCompleted
-            // disposes it.
+            // marshals itself onto the UI thread. The timer runs until the copy worker disposes
+            // it.
             _timer = new System.Threading.Timer(state => ArchivierenProgress(), null, 0, 1000); 
 
             var copyWorker = new BackgroundWorker();
             copyWorker.DoWork += (sender, e) =>
             {
-                FileHelper.CopyDirectory(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, true);
+                try
+                {
+                    FileHelper.CopyDirectory(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, true);
+                }
+                finally
+                {
+                    // Stops the timer whether the copy succeeded or threw. The lock waits for a
+                    // tick under way, so no tick reports after ArchivierenCompleted.
+                    lock (_timerLock)
+                    {
+                        _timer.Dispose();
+                        _timer = null;
+                    }
+                }
             };
             copyWorker.RunWorkerCompleted += (sender, e) =>
             {
@@ -107,24 +121,28 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
 
         private void ArchivierenCompleted()
         {
-            // Runs whether the copy succeeded or threw, so the timer is always stopped; a copy
-            // error in e.Error is not shown.
-            _timer.Dispose();
+            // Runs whether the copy succeeded or threw; a copy error in e.Error is not shown.
             _view.SetArchivierenStatus(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, "Archivierung abgeschlossen.", true);
         }
 
         private void ArchivierenProgress()
         {
-            try
+            // Under the lock, so the copy worker stops the timer only between two ticks; a tick
+            // after that finds no timer.
+            lock (_timerLock)
             {
-                // Counts only the top-level folders, one per manufacturer, so the status reads for
-                // example 12/340 while the copy runs.
-                int sourceCount = Directory.EnumerateDirectories(KeymarkCsvHelper.CsvFolder).Count();
-                int targetCount = Directory.EnumerateDirectories(KeymarkCsvHelper.ArchiveTodayFolder).Count();
-                _view.SetArchivierenStatus(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, $"{targetCount}/{sourceCount}", false);
+                if (_timer == null) return;
+                try
+                {
+                    // Counts only the top-level folders, one per manufacturer, so the status reads for
+                    // example 12/340 while the copy runs.
+                    int sourceCount = Directory.EnumerateDirectories(KeymarkCsvHelper.CsvFolder).Count();
+                    int targetCount = Directory.EnumerateDirectories(KeymarkCsvHelper.ArchiveTodayFolder).Count();
+                    _view.SetArchivierenStatus(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, $"{targetCount}/{sourceCount}", false);
+                }
+                catch // Verzeichnis wird evtl. gerade angelegt 
+                { }
             }
-            catch // Verzeichnis wird evtl. gerade angelegt 
-            { }
         }
 
         #endregion
@@ -182,7 +200,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             HtmlWeb web = new HtmlAgilityPack.HtmlWeb();
             WebClient client = new System.Net.WebClient();
 
-            var manufacturer_doc = web.Load(@"https://www.heatpumpkeymark.com/?type=109126");
+            var manufacturer_doc = web.Load(KEYMARK_BASE_URL + "/?type=109126");
             // Each table cell on this page is taken as one manufacturer, and its first child node
             // is expected to be the link to that manufacturer's models.
             var manufacturer_nodes = manufacturer_doc.DocumentNode.SelectNodes("//td");
@@ -342,9 +360,9 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
 
             string logFileName = Path.Combine(KeymarkCsvHelper.CsvFolder, "scan_logfile.txt");
             // Each Insert at 0 goes in front of the previous one, so the log starts with
-            // "Abgebrochen" if cancelled, then the keep flag, then the date. The date line has no
-            // trailing newline, so the first error follows on the same line.
-            sb.Insert(0, "Datum: " + DateTime.Now.ToLongDateString());
+            // "Abgebrochen" if cancelled, then the keep flag, then the date. The date line ends
+            // with a line break, so the first error starts on its own line.
+            sb.Insert(0, "Datum: " + DateTime.Now.ToLongDateString() + System.Environment.NewLine);
             sb.Insert(0, "Keep existing files = " + keepExistingFiles + System.Environment.NewLine);
             if (_worker.CancellationPending)
             {
