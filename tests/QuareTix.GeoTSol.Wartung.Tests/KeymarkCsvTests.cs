@@ -47,7 +47,6 @@ namespace QuareTix.GeoTSol.Wartung.Tests
         {
             _view.Dispose();
             _server.Stop();
-            Settings.Default.Reload();
             Directory.Delete(_folder, true);
         }
 
