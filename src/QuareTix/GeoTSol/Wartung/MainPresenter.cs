@@ -36,46 +36,41 @@ namespace QuareTix.GeoTSol.Wartung
             _selectedDatabase = database;
         }
 
-        internal AnlagenEditorView OpenAnlageneditorRequest()
+        internal void OpenAnlageneditorRequest()
         {
             var view = new AnlagenEditorView();
             view.SetPresenter(new AnlagenEditorPresenter(view));
             view.Show();
-            return view;
         }
 
-        internal BetriebspunkteView OpenBetriebspunkteRequest()
+        internal void OpenBetriebspunkteRequest()
         {
             ConnectDatabase();
             var view = new BetriebspunkteView();
             view.SetPresenter(new BetriebspunktePresenter(view));
             view.Show();
-            return view;
         }
 
-        internal KeymarkCsvView OpenKeymarkCsvRequest()
+        internal void OpenKeymarkCsvRequest()
         {
             var view = new KeymarkCsvView();
             view.SetPresenter(new KeymarkCsvPresenter(view));
             view.Show();
-            return view;
         }
 
-        internal KeymarkImportView OpenKeymarkImportRequest()
+        internal void OpenKeymarkImportRequest()
         {
             ConnectDatabase();
             var view = new KeymarkImportView();
             view.SetPresenter(new KeymarkImportPresenter(view));
             view.Show();
-            return view;
         }
 
-        internal RegressionstestsView OpenRegressionstestsRequest()
+        internal void OpenRegressionstestsRequest()
         {
             var view = new RegressionstestsView();
             view.SetPresenter(new RegressionstestsPresenter(view));
             view.Show();
-            return view;
         }
 
         #endregion
