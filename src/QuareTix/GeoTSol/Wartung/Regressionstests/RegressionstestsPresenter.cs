@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using QuareTix.GeoTSol.Wartung.Properties;
 
 namespace QuareTix.GeoTSol.Wartung.Regressionstests
@@ -27,13 +29,20 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
             string folder = Settings.Default.RegressionstestsFolder;
             string comparisonFolder = Path.Combine(folder, "results");
 
-            var ergebnisse = Directory.GetFiles(Path.Combine(folder, "verified-results"))
-                .Select(file => new WpaResults(file, comparisonFolder))
-                .ToList();
-            ergebnisse.ForEach(ergebnis => ergebnis.LoadResults());
-            ergebnisse.Sort();
+            try
+            {
+                var ergebnisse = Directory.GetFiles(Path.Combine(folder, "verified-results"))
+                    .Select(file => new WpaResults(file, comparisonFolder))
+                    .ToList();
+                ergebnisse.ForEach(ergebnis => ergebnis.LoadResults());
+                ergebnisse.Sort();
 
-            _view.Ergebnisse = ergebnisse;
+                _view.Ergebnisse = ergebnisse;
+            }
+            catch (ApplicationException ex)
+            {
+                MessageBox.Show(ex.Message, "Regressionstests", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         #endregion
