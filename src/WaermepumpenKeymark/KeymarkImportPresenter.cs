@@ -107,8 +107,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 //nur einlesen, wenn noch nicht gemacht!
                 KeymarkCsvHelper.ReadCsvFilesForManufacturer(info);
             }
-            // The lock guards the shared counter, and the counter and the enqueue change together
-            // so the UI loop sees them as one step.
+            // The lock guards the shared counter; the UI loop ends once every entry is counted
+            // and the queue it takes the finished entries from is empty.
             Monitor.Enter(_keymarkWaermepumpen);
             _anzahlEingelesen++;
             _fertig.Enqueue(info);

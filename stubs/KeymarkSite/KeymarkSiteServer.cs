@@ -10,7 +10,7 @@ using System.Web;
 
 namespace KeymarkSite
 {
-    public class KeymarkSiteServer : IDisposable
+    public class KeymarkSiteServer
     {
         #region Felder
 
@@ -56,8 +56,6 @@ namespace KeymarkSite
             _listener.Close();
             _thread?.Join();
         }
-
-        public void Dispose() => Stop();
 
         private void Serve()
         {

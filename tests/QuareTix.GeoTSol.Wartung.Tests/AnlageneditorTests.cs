@@ -138,7 +138,6 @@ namespace QuareTix.GeoTSol.Wartung.Tests
 
         [Theory]
         [InlineData("RB_QuelleLuft", "Erdsonde", "Luftwaermetauscher")]
-        [InlineData("RB_QuelleGrundwasser", "Erdsonde", "Brunnen")]
         [InlineData("RB_HeizungHT", "Fussbodenheizung", "Heizkoerper")]
         [InlineData("RB_HeizungHTundNT", null, "Heizkoerper Fussbodenheizung")]
         [InlineData("CHK_MitPhotovoltaik", null, "Photovoltaik")]

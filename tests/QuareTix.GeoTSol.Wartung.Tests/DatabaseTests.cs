@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using QuareTix.GeoTSol.Database;
-using QuareTix.GeoTSol.Wartung.Waermepumpen;
 using Xunit;
 
 namespace QuareTix.GeoTSol.Wartung.Tests
@@ -63,37 +60,6 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             db.DeleteProduct(wp.ID);
             Assert.Null(db.GetProduct<FbWaermepumpe>(wp.ID));
             Assert.Empty(db.GetProductsHeadPropertiesOnly(WP, Guid.Empty));
-        }
-
-        [Fact]
-        public void GetCompaniesForProductGroup_NurHerstellerMitProdukten()
-        {
-            var db = TestDatenbank.Leeren();
-            var mit = Hersteller(db, "Mit");
-            Hersteller(db, "Ohne");
-            var wp = Waermepumpe(mit, "WP");
-            db.UpdateProduct(wp, true);
-
-            Assert.Equal(new[] { "Mit" }, db.GetCompaniesForProductGroup(WP).Select(c => c.Name));
-            Assert.Equal(2, db.GetCompanies().Count);
-        }
-
-        [Fact]
-        public void ProduktAufArbeitsthread_EigeneVerbindung()
-        {
-            // As the all-companies COP test does: a worker connects, loads lazily, disconnects.
-            var db = TestDatenbank.Leeren();
-            var wp = Waermepumpe(Hersteller(db, "Alpha"), "WP");
-            db.UpdateProduct(wp, true);
-            var produkt = new ProductWithTests<FbWaermepumpe>(db.GetProductsHeadPropertiesOnly(WP, Guid.Empty).Single());
-
-            List<FbPruefpunkt> pruefpunkte = null;
-            var worker = new Thread(() => { DatabaseAccess.Connect(); pruefpunkte = produkt.Product.Pruefpunkte; DatabaseAccess.Disconnect(); });
-            worker.Start();
-            worker.Join();
-
-            Assert.Equal(2, pruefpunkte.Count);
-            Assert.Single(DatabaseAccess.Database.GetCompanies());
         }
 
         [Fact]

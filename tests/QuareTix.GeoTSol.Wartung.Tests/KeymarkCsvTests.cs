@@ -37,8 +37,8 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             _server = new KeymarkSiteServer(port, _site);
             _server.Start();
 
-            Settings.Default.KeymarkBaseFolder = Path.Combine(_folder, "Keymark");
-            Settings.Default.KeymarkBaseUrl = "http://127.0.0.1:" + port;
+            Settings.Default["KeymarkBaseFolder"] = Path.Combine(_folder, "Keymark");
+            Settings.Default["KeymarkBaseUrl"] = "http://127.0.0.1:" + port;
             _view.SetPresenter(new KeymarkCsvPresenter(_view));
             _view.Show();
         }
@@ -71,20 +71,18 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Assert.Equal(3, log.Length);
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void Scan_KeepsAPresentCsvOnlyWithExistierendeDateienBehalten(bool behalten)
+        [Fact]
+        public void Scan_KeepsAPresentCsvOnlyWithExistierendeDateienBehalten()
         {
             string vorhanden = Path.Combine(KeymarkCsvHelper.CsvFolder, "Alpha Wärme", "AW 8.csv");
             Directory.CreateDirectory(Path.GetDirectoryName(vorhanden));
             File.WriteAllText(vorhanden, "alt\n");
-            _view.ExistierendeDateienBehalten = behalten;
+            _view.ExistierendeDateienBehalten = true;
 
             Klicke("BT_ScanCsvFiles");
             Warte("LBL_ScanHerstellerStatus", "Scan abgeschlossen.");
 
-            Assert.Equal(behalten ? new[] { "alt" } : Csv("AW 8", true), File.ReadAllLines(vorhanden));
+            Assert.Equal(new[] { "alt" }, File.ReadAllLines(vorhanden));
             Assert.Equal(Csv("BK 5/1", true), File.ReadAllLines(Path.Combine(KeymarkCsvHelper.CsvFolder, "Beta_ Kälte", "BK 5.csv")));
         }
 

@@ -24,7 +24,7 @@ namespace QuareTix.GeoTSol.Wartung.Tests
 
         public KeymarkImportTests()
         {
-            Settings.Default.KeymarkBaseFolder = _base;
+            Settings.Default["KeymarkBaseFolder"] = _base;
         }
 
         public void Dispose()

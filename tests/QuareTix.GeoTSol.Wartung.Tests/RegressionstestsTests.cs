@@ -41,7 +41,7 @@ namespace QuareTix.GeoTSol.Wartung.Tests
                 Schreibe(Path.Combine(verified, "x_1_Wasser.txt"), 0, ("Q", 100));
                 Schreibe(Path.Combine(verified, "x_3_Luft.txt"), 0, ("Q", 100));
                 Schreibe(Path.Combine(results, "x_3_Luft.txt"), 0, ("R", 100));
-                Settings.Default.RegressionstestsFolder = ordner;
+                Settings.Default["RegressionstestsFolder"] = ordner;
 
                 using (var view = new RegressionstestsView())
                 {

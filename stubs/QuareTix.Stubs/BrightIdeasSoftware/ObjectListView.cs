@@ -8,12 +8,10 @@ using System.Windows.Forms;
 
 namespace BrightIdeasSoftware
 {
-    public delegate object AspectGetterDelegate(object rowObject);
-
     public class OLVColumn : ColumnHeader
     {
         public string AspectName { get; set; }
-        public AspectGetterDelegate AspectGetter { get; set; }
+        public Func<object, object> AspectGetter { get; set; }
         public bool FillsFreeSpace { get; set; }
         public bool Groupable { get; set; }
         public bool Hideable { get; set; }
@@ -137,17 +135,6 @@ namespace BrightIdeasSoftware
         public void EnsureModelVisible(object model)
         {
             FindItem(model)?.EnsureVisible();
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            if (SelectAllOnControlA && e.KeyData == (Keys.Control | Keys.A))
-            {
-                foreach (ListViewItem item in Items)
-                    item.Selected = true;
-                e.Handled = true;
-            }
-            base.OnKeyDown(e);
         }
 
         #endregion

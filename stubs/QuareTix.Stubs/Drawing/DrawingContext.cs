@@ -34,14 +34,12 @@ namespace QuareTix.Drawing
 
         public Point2D PaperToScreen(Point2D paper)
         {
-            double y = YRichtung == YRichtung.Oben ? paper.Y - View.Top : View.Bottom - paper.Y;
-            return new Point2D(Ursprung.X + (paper.X - View.Left) * Massstab, Ursprung.Y + y * Massstab);
+            return new Point2D(Ursprung.X + (paper.X - View.Left) * Massstab, Ursprung.Y + (paper.Y - View.Top) * Massstab);
         }
 
         public Point2D ScreenToPaper(Point2D screen)
         {
-            double y = (screen.Y - Ursprung.Y) / Massstab;
-            return new Point2D(View.Left + (screen.X - Ursprung.X) / Massstab, YRichtung == YRichtung.Oben ? View.Top + y : View.Bottom - y);
+            return new Point2D(View.Left + (screen.X - Ursprung.X) / Massstab, View.Top + (screen.Y - Ursprung.Y) / Massstab);
         }
 
         private RectangleF ToScreen(Rect2D r)

@@ -9,14 +9,13 @@ namespace QuareTix.Drawing
     /// <summary>
     /// Oben: the paper's Y axis grows downward, as on the screen.
     /// </summary>
-    public enum YRichtung { Oben, Unten }
+    public enum YRichtung { Oben }
 
     public struct Vector2D
     {
         public Vector2D(double x, double y) { X = x; Y = y; }
         public double X { get; }
         public double Y { get; }
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{0:f2}/{1:f2}", X, Y);
     }
 
     public struct Point2D
@@ -57,7 +56,5 @@ namespace QuareTix.Drawing
         /// </summary>
         public Rect2D Inflate(double left, double right, double top, double bottom)
             => new Rect2D(new Point2D(Left - left, Top - top), new Size2D(Size.Width + left + right, Size.Height + top + bottom));
-
-        public override string ToString() => TopLeft + " " + Size;
     }
 }

@@ -17,7 +17,6 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         public string KeymarkBaseFolder
         {
             get => (string)this[nameof(KeymarkBaseFolder)];
-            set => this[nameof(KeymarkBaseFolder)] = value;
         }
 
         /// <summary>
@@ -28,7 +27,6 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         public string KeymarkBaseUrl
         {
             get => (string)this[nameof(KeymarkBaseUrl)];
-            set => this[nameof(KeymarkBaseUrl)] = value;
         }
 
         /// <summary>
@@ -39,7 +37,6 @@ namespace QuareTix.GeoTSol.Wartung.Properties
         public string RegressionstestsFolder
         {
             get => (string)this[nameof(RegressionstestsFolder)];
-            set => this[nameof(RegressionstestsFolder)] = value;
         }
     }
 }
