@@ -1,13 +1,14 @@
 #!/usr/bin/env bash
 # Starts the program with what it needs: PostgreSQL with the database "wartung" (made from the
-# schema when missing), the Keymark site stand-in on 127.0.0.1:8089 serving stubs/KeymarkSite/Daten,
-# and the program under Mono (MONO_IOMAP=all, working directory src/), its config pointing at both.
+# schema and Produktdaten.sql when missing), the Keymark site stand-in on 127.0.0.1:8089 serving
+# stubs/KeymarkSite/Daten, and the program under Mono (MONO_IOMAP=all, working directory src/), its
+# config pointing at both.
 # Needs a display (DISPLAY), e.g. Xvfb.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 cd "$root"
 dotnet build Wartung.slnx -v q -nologo
-bash scripts/create-db.sh wartung --keep
+bash scripts/create-db.sh wartung --keep src/QuareTix/GeoTSol/Database/Produktdaten.sql
 
 mkdir -p run/Keymark run/Regressionstests/verified-results run/Regressionstests/results
 mono stubs/KeymarkSite/bin/Debug/net48/KeymarkSite.exe 8089 "$root/stubs/KeymarkSite/Daten" &

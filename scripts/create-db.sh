@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Starts PostgreSQL 15 when it is not running and (re)creates a database from the schema:
-#   bash scripts/create-db.sh NAME [--keep]   (user and password: wartung; --keep leaves an existing one)
+# Starts PostgreSQL 15 when it is not running and (re)creates a database from the schema, then loads DATA:
+#   bash scripts/create-db.sh NAME [--keep [DATA.sql]]   (user and password: wartung; --keep leaves an existing one)
 set -euo pipefail
 name=${1:?database name}
 here=$(cd "$(dirname "$0")/.." && pwd)
@@ -19,3 +19,4 @@ DROP DATABASE IF EXISTS $name;
 CREATE DATABASE $name OWNER wartung;
 SQL
 PGPASSWORD=wartung psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U wartung -d "$name" -f "$here/src/QuareTix/GeoTSol/Database/Schema.sql"
+[ -z "${3:-}" ] || PGPASSWORD=wartung psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U wartung -d "$name" -f "$3"
