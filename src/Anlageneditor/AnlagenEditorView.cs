@@ -352,13 +352,12 @@ namespace QuareTix.GeoTSol.Wartung.Anlageneditor
 			this._presenter.ExpandLeftRequest();
 		}
 
-		/// <summary>
-		/// Unlike the other checkbox handlers this does not test EventsAllowed, so setting
-		/// MitPhotovoltaik from code also requests a component change.
-		/// </summary>
 		private void CHK_MitPhotovoltaik_CheckedChanged(object sender, EventArgs e)
 		{
-			this._presenter.KomponentenChangedRequest();
+			if (this.EventsAllowed)
+			{
+				this._presenter.KomponentenChangedRequest();
+			}
 		}
 	}
 }

@@ -77,6 +77,11 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
             // Lines 1 and 2 of the current file carry Bilanzfehler and Simulationsdauer in their
             // third tab column, and they are read before the structure check. They are parsed with
             // the invariant culture, so a decimal comma fails. Result rows begin at line 3.
+            if (lines.Length < 3 || lines[1].Split('\t').Length < 3 || lines[2].Split('\t').Length < 3)
+            {
+                ErrorMessage = "Die Dateien unterscheiden sich in der Struktur (verified <-> actual)";
+                return;
+            }
             Bilanzfehler = double.Parse(lines[1].Split('\t')[2], CultureInfo.InvariantCulture);
             Simulationsdauer = double.Parse(lines[2].Split('\t')[2], CultureInfo.InvariantCulture);
             string[] verifiedLines = File.ReadAllLines(VerifiedFileFullPath);
@@ -95,7 +100,7 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
                 string[] line = lines[index].Split('\t');
                 string[] verifiedLine = verifiedLines[index].Split('\t');
 
-                if (line.Length != verifiedLine.Length)
+                if (line.Length != verifiedLine.Length || line.Length < 3)
                 {
                     ErrorMessage = "Die Dateien unterscheiden sich in der Struktur (verified <-> actual)";
                     return;

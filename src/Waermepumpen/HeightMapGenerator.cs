@@ -42,12 +42,13 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // Center sits at Y = 0 in the middle of the temperature rectangle; the presenter
             // rotates and zooms around it.
             Center          = new Point3D((_X_min + _X_max) / 2, 0, (_Z_min + _Z_max) / 2);
-            _border         = new Pen(Color.Gray, 1);
-            _hoveredBorder  = new Pen(Color.LightGoldenrodYellow, 1);
+            // The system's shared pens and brushes: nothing to dispose per generator.
+            _border         = Pens.Gray;
+            _hoveredBorder  = Pens.LightGoldenrodYellow;
             // Fully transparent fill, so ordinary cells only show their gray outline while still
             // going through the same polygon path as the hovered cell.
-            _fill           = new SolidBrush(Color.FromArgb(0, 0, 0, 0));
-            _hoveredFill    = new SolidBrush(Color.OrangeRed);
+            _fill           = Brushes.Transparent;
+            _hoveredFill    = Brushes.OrangeRed;
         }
 
         public void CalculateScene(Func<WpBetriebspunkt, double> getValue)

@@ -46,6 +46,9 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             // Every ReportProgress call must pass a (string, string, bool) tuple as UserState,
             // because the handler casts it to exactly that type.
             _worker.ProgressChanged += (sender, e) => { ScanCsvFilesProgressChanged(e); };
+            // An error outside the per-model tries ends the scan: it is shown and the buttons are
+            // enabled again.
+            _worker.RunWorkerCompleted += (sender, e) => { if (e.Error != null) _view.SetScanStatus("Fehler aufgetreten: " + e.Error.Message, string.Empty, true); };
             _worker.WorkerReportsProgress = true;
             _worker.WorkerSupportsCancellation = true;
         }
@@ -113,16 +116,17 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             };
             copyWorker.RunWorkerCompleted += (sender, e) =>
             {
-                ArchivierenCompleted();
+                ArchivierenCompleted(e.Error);
             };
             copyWorker.WorkerReportsProgress = false;
             copyWorker.RunWorkerAsync();
         }
 
-        private void ArchivierenCompleted()
+        private void ArchivierenCompleted(Exception error)
         {
-            // Runs whether the copy succeeded or threw; a copy error in e.Error is not shown.
-            _view.SetArchivierenStatus(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, "Archivierung abgeschlossen.", true);
+            // Runs whether the copy succeeded or threw; a copy error is shown instead of the
+            // success text.
+            _view.SetArchivierenStatus(KeymarkCsvHelper.CsvFolder, KeymarkCsvHelper.ArchiveTodayFolder, error == null ? "Archivierung abgeschlossen." : "Fehler aufgetreten: " + error.Message, true);
         }
 
         private void ArchivierenProgress()
@@ -198,7 +202,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             }
 
             HtmlWeb web = new HtmlAgilityPack.HtmlWeb();
-            WebClient client = new System.Net.WebClient();
+            using WebClient client = new System.Net.WebClient();
 
             var manufacturer_doc = web.Load(KEYMARK_BASE_URL + "/?type=109126");
             // Each table cell on this page is taken as one manufacturer, and its first child node
@@ -207,7 +211,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
 
             int i = 0;
             // A null result from SelectNodes (no cells found) throws here outside any try, which
-            // ends the worker.
+            // ends the worker and shows the error.
             foreach (HtmlNode manufacturer_node in manufacturer_nodes)
             {
                 i++;

@@ -75,10 +75,10 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             _fertig = new ConcurrentQueue<KeymarkHeatpumpList>();
 
             //Einlesen
-            Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, ReadCsvFilesForManufacturerParallel));
+            Task einlesen = Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, ReadCsvFilesForManufacturerParallel));
 
             //UI updaten
-            while (_anzahlEingelesen < _keymarkWaermepumpen.Count || !_fertig.IsEmpty)
+            while (!einlesen.IsCompleted || !_fertig.IsEmpty)
             {
                 // Workers only enqueue finished entries, and all view updates happen here on the
                 // UI thread, because the view must not be touched from pool threads.
@@ -93,7 +93,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 Thread.Sleep(50);
                 Application.DoEvents();
             }
-            _view.ShowStatus("Bereit.");
+            // A worker's error ends the loop too and is shown instead of "Bereit.".
+            _view.ShowStatus(einlesen.IsFaulted ? "Fehler aufgetreten: " + einlesen.Exception.GetBaseException().Message : "Bereit.");
         }
 
         private void ReadCsvFilesForManufacturerParallel(int nr)
@@ -107,8 +108,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 //nur einlesen, wenn noch nicht gemacht!
                 KeymarkCsvHelper.ReadCsvFilesForManufacturer(info);
             }
-            // The lock guards the shared counter; the UI loop ends once every entry is counted
-            // and the queue it takes the finished entries from is empty.
+            // The lock guards the shared counter shown in the status; the UI loop ends once the
+            // workers are done and the queue it takes the finished entries from is empty.
             Monitor.Enter(_keymarkWaermepumpen);
             _anzahlEingelesen++;
             _fertig.Enqueue(info);
@@ -121,10 +122,10 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             _fertig = new ConcurrentQueue<KeymarkHeatpumpList>();
 
             //Einlesen
-            Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, CompareProductsParallel));
+            Task vergleichen = Task.Run(() => Parallel.For(0, _keymarkWaermepumpen.Count, CompareProductsParallel));
 
             //UI updaten
-            while (_anzahlEingelesen < _keymarkWaermepumpen.Count || !_fertig.IsEmpty)
+            while (!vergleichen.IsCompleted || !_fertig.IsEmpty)
             {
                 while (_fertig.TryDequeue(out KeymarkHeatpumpList info))
                 {
@@ -136,7 +137,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 Application.DoEvents();
             }
 
-            _view.ShowStatus("Bereit.");
+            _view.ShowStatus(vergleichen.IsFaulted ? "Fehler aufgetreten: " + vergleichen.Exception.GetBaseException().Message : "Bereit.");
         }
 
         internal void CompareProductsRequest()
@@ -153,13 +154,18 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             DatabaseAccess.Connect();
             KeymarkHeatpumpList info = _keymarkWaermepumpen[nr];
 
-            //Produkte vergleichen
-            KeymarkImportHelper.CompareProducts(info, null, DatabaseAccess.Database);
+            try
+            {
+                //Produkte vergleichen
+                KeymarkImportHelper.CompareProducts(info, null, DatabaseAccess.Database);
+            }
+            finally
+            {
+                // Closed also when the compare throws.
+                DatabaseAccess.Disconnect();
+            }
 
-            DatabaseAccess.Disconnect();
-
-            // The entry is reported as done only after the connection is closed, so the UI loop
-            // does not finish while connections are still open.
+            // The entry is reported as done only after the connection is closed.
             Monitor.Enter(_keymarkWaermepumpen);
             _anzahlEingelesen++;
             _fertig.Enqueue(info);
@@ -297,6 +303,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 // Removes from the manufacturer's list while enumerating the passed sequence, so
                 // that sequence must not be the same list object as Produkte.
                 _selectedHersteller.Produkte.Remove(p);
+                if (p == _selectedProdukt)
+                    _selectedProdukt = null;
             }
 
             UpdateHerstellerUndProdukte();
@@ -336,9 +344,10 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                     break;
                 case ProduktvergleichStatus.KeymarkDoppelt:
                     DatabaseAccess.Database.DeleteProduct(_selectedProdukt.DatenbankWp.ID);
-                    // Removes from the list before the view refresh, so that refresh does not show
-                    // the deleted product.
+                    // Removes from the list and drops the selection before the view refresh, so that
+                    // refresh does not show the deleted product.
                     _selectedHersteller.Produkte.Remove(_selectedProdukt);
+                    _selectedProdukt = null;
                     break;
                 case ProduktvergleichStatus.RoteKarte:
                 default:

@@ -754,7 +754,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 LBL_ProduktNameKeymark.Text = info.KeymarkWp.Name;
 
                 LBL_StatusMessagesCsvImport.Lines = info.KeymarkWp.ImportMessages.ToString().
-                    Split(Environment.NewLine.ToCharArray());
+                    Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             }
 
             if (info.FoundInDatabase)

@@ -104,6 +104,21 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             Assert.Equal("x", File.ReadAllText(Path.Combine(archiv, "Alpha Wärme", "Unter", "x.txt")));
         }
 
+        [Fact]
+        public void ArchiveAndScan_ShowTheirErrorAndEnableTheButtonsAgain()
+        {
+            // Before any scan there is no CSV folder to copy.
+            Klicke("BT_CsvDateienArchivieren");
+            Warte("LBL_ArchivierenStatus", "Fehler aufgetreten: ", true);
+
+            // The site does not answer: the manufacturers page fails to load.
+            _server.Stop();
+            Directory.CreateDirectory(KeymarkCsvHelper.CsvFolder);
+            Klicke("BT_ScanCsvFiles");
+            Warte("LBL_ScanHerstellerStatus", "Fehler aufgetreten: ", true);
+            Assert.True(_view.Controls.Find("BT_ScanCsvFiles", true).Single().Enabled);
+        }
+
         #region Hilfsmethoden
 
         /// <summary>
@@ -132,13 +147,14 @@ namespace QuareTix.GeoTSol.Wartung.Tests
         private void Klicke(string button) => ((Button)_view.Controls.Find(button, true).Single()).PerformClick();
 
         /// <summary>
-        /// Pumps the message loop, which runs the workers' reports, until the label shows the text.
+        /// Pumps the message loop, which runs the workers' reports, until the label shows the text
+        /// (with anfang, a text that starts with it).
         /// </summary>
-        private void Warte(string label, string text)
+        private void Warte(string label, string text, bool anfang = false)
         {
             Control control = _view.Controls.Find(label, true).Single();
             DateTime ende = DateTime.Now.AddSeconds(30);
-            while (control.Text != text)
+            while (anfang ? !control.Text.StartsWith(text) : control.Text != text)
             {
                 Assert.True(DateTime.Now < ende, $"{label} zeigt \"{control.Text}\" statt \"{text}\"");
                 Application.DoEvents();

@@ -93,6 +93,17 @@ namespace QuareTix.GeoTSol.Wartung.Tests
 
         private void Auswaehlen(string name) => _view.SelectManufacturer(Hersteller(name));
 
+        /// <summary>Runs a request that pumps the message loop itself; one that has not ended after 30 s fails.</summary>
+        private void OhneHaenger(Action request)
+        {
+            using (var uhr = new Timer { Interval = 30000 })
+            {
+                uhr.Tick += (sender, e) => throw new TimeoutException("Die Anfrage endet nicht.");
+                uhr.Start();
+                request();
+            }
+        }
+
         #endregion
 
         [Fact]
@@ -177,6 +188,30 @@ namespace QuareTix.GeoTSol.Wartung.Tests
             var neu = _db.GetProduct<FbWaermepumpe>(produkte.Single(p => p.KeymarkWp?.Name == "Neu").DatenbankWp.ID);
             Assert.Equal(new object[] { beta.ID, FbDatasource.Keymark, false, 2 }, new object[] { neu.CompanyID, neu.Datasource, neu.Visible, neu.Pruefpunkte.Count });
             Assert.Equal(new DateTime(2024, 5, 1, 8, 0, 0), neu.DateOfDatasource.ToUniversalTime());
+        }
+
+        [Fact]
+        public void AlleEinlesenUndAlleVergleichen_MeldenDenFehlerEinesHerstellersUndEnden()
+        {
+            Csv("Alpha", "A1", "Brine/Water");
+            Csv("Beta", "B1", "Brine/Water");
+            Produkt(Firma("Beta"), "B1", FbDatasource.Keymark);
+            Oeffnen();
+            string Status() => _view.Controls.Find("LBL_Status", true).Single().Text;
+
+            // The folder of a manufacturer is gone since the window opened, e.g. by a new scan.
+            Directory.Delete(Path.Combine(_base, "CSV", "Alpha"), true);
+            OhneHaenger(_presenter.ReadAllCsvFilesRequest);
+            Assert.StartsWith("Fehler aufgetreten: ", Status());
+
+            // A database product whose extended properties were cut off.
+            using (var connection = new Npgsql.NpgsqlConnection(TestDatenbank.ConnectionString))
+            {
+                connection.Open();
+                new Npgsql.NpgsqlCommand("UPDATE products SET extended_properties = '<ExtendedProperties>'", connection).ExecuteNonQuery();
+            }
+            OhneHaenger(_presenter.CompareAllProductsRequest);
+            Assert.StartsWith("Fehler aufgetreten: ", Status());
         }
     }
 }
