@@ -57,11 +57,11 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
             // 25..65 give 25 * 40 = 1000 cells; a grid with a single temperature on either axis
             // gives an empty array.
             _quads = new Quadrilateral[(_betriebspunkte.AnzahlQuellenTemperaturen - 1) * (_betriebspunkte.AnzahlSenkenTemperaturen - 1)];
-            var maxCOP          = _betriebspunkte.GetMax(getValue);
+            var maxValue        = _betriebspunkte.GetMax(getValue);
             // Scales the largest value to the top of the Y axis, e.g. a maximum COP of 5 gives a
             // factor of 2 and a COP of 3.5 is drawn at height 7. A maximum of zero makes the
             // factor infinite.
-            var yScaleFactor    = _Y_max / maxCOP;
+            var yScaleFactor    = _Y_max / maxValue;
             var index = 0;
             // The loops stop one below each maximum because every cell also reads the point at +1
             // on both axes.
@@ -72,14 +72,14 @@ namespace QuareTix.GeoTSol.Wartung.Waermepumpen
                 {
                     var nextZ           = senkenTemperatur + 1;
                     var yQuad           = getValue(_betriebspunkte.Get(quellenTemperatur, senkenTemperatur)) * yScaleFactor;
-                    var yXnext          = getValue(_betriebspunkte.Get(quellenTemperatur, nextZ)) * yScaleFactor;
-                    var yZnext          = getValue(_betriebspunkte.Get(nextX, senkenTemperatur)) * yScaleFactor;
+                    var yZnext          = getValue(_betriebspunkte.Get(quellenTemperatur, nextZ)) * yScaleFactor;
+                    var yXnext          = getValue(_betriebspunkte.Get(nextX, senkenTemperatur)) * yScaleFactor;
                     var yBoth           = getValue(_betriebspunkte.Get(nextX, nextZ)) * yScaleFactor;
 
                     var quad00      = new Point3D(quellenTemperatur, yQuad, senkenTemperatur);
-                    var quad01      = new Point3D(quellenTemperatur, yXnext, nextZ);
+                    var quad01      = new Point3D(quellenTemperatur, yZnext, nextZ);
                     var quad11      = new Point3D(nextX, yBoth, nextZ);
-                    var quad10      = new Point3D(nextX, yZnext, senkenTemperatur);
+                    var quad10      = new Point3D(nextX, yXnext, senkenTemperatur);
                     // Vertices go 00, 01, 11, 10 around the cell, so the two triangles 0-1-2 and
                     // 0-2-3 used for picking cover it exactly and the polygon outline never
                     // crosses itself.
