@@ -24,7 +24,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         {
             _eventsAllowedCounter = 0;
             InitializeComponent();
-            InitTreeViewUndListen();
+            InitListen();
 
             CMB_ManufacturersToAssign.DisplayMember = "Name";
             // No ValueMember is set, so SelectedValue returns the selected company object itself,
@@ -100,7 +100,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         /// Ziel ist es, die Datenbankobjekte so gut wie möglich zu verstecken.
         /// Am besten: Die View hat gar keine Ahnung von den Datenbankobjekten
         /// </summary>
-        private void InitTreeViewUndListen()
+        private void InitListen()
         {
             // Columns get their text from these getters, so the view reads model properties only
             // here and in the FormatCell handlers.
@@ -123,7 +123,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             COL_ProdukteIdentisch.AspectGetter =
                 GetAspect_Hersteller_ProdukteIdentisch;
             COL_ProdukteAlt.AspectGetter =
-                GetAspect_Hesteller_ProdukteAlt;
+                GetAspect_Hersteller_ProdukteAlt;
             COL_ProdukteNeu.AspectGetter =
                 GetAspect_Hersteller_ProdukteNeu;
             COL_ProdukteIgnoriert.AspectGetter =
@@ -371,7 +371,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         /// </summary>
         /// <param name="x"></param>
         /// <returns></returns>
-        private object GetAspect_Hesteller_ProdukteAlt(object x)
+        private object GetAspect_Hersteller_ProdukteAlt(object x)
         {
             KeymarkHeatpumpList hersteller =
                 x as KeymarkHeatpumpList;
@@ -495,9 +495,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
             // getters.
             if (e.ColumnIndex == COL_Products_CsvImportStatus.Index)
             {
-                // The event args are also FormatRowEventArgs in ObjectListView, which is where
-                // Model comes from.
-                Produktvergleich pro = ((FormatRowEventArgs) e).Model as
+                Produktvergleich pro = e.Model as
                     Produktvergleich;
 
                 // Rows missing from the CSV keep their default colour because there is no import
@@ -529,7 +527,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
 
             if (e.ColumnIndex == COL_Products_DatabaseStatus.Index)
             {
-                Produktvergleich pro = ((FormatRowEventArgs) e).Model as
+                Produktvergleich pro = e.Model as
                     Produktvergleich;
 
                 switch (pro.Status)
@@ -566,7 +564,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         private void LST_Hersteller_FormatCell(object sender, FormatCellEventArgs e)
         {
             KeymarkHeatpumpList hersteller =
-                    ((FormatRowEventArgs) e).Model as KeymarkHeatpumpList;
+                    e.Model as KeymarkHeatpumpList;
 
             if (e.ColumnIndex == COL_Hersteller_Name.Index)
             {
