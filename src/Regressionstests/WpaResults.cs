@@ -27,12 +27,12 @@ namespace QuareTix.GeoTSol.Wartung.Regressionstests
                 // The file name must read as prefix_major[.minor]_Quelle[_Betriebsweise];
                 // "x_12.3_Luft_Mono" gives 12, 3, "Luft", "Mono". With only three parts the
                 // Betriebsweise stays empty, so CompareTo never meets a null.
-                string[] halfs = Path.GetFileNameWithoutExtension(verifiedFileFullPath).Split('_');
-                string[] halfs2 = halfs[1].Split('.');
-                _majorNumber = int.Parse(halfs2[0]);
-                _minorNumber = halfs2.Length > 1 ? int.Parse(halfs2[1]) : 0;
-                _quelle = halfs[2];
-                _betriebsweise = halfs.Length == 4 ? halfs[3] : string.Empty;
+                string[] parts = Path.GetFileNameWithoutExtension(verifiedFileFullPath).Split('_');
+                string[] numberParts = parts[1].Split('.');
+                _majorNumber = int.Parse(numberParts[0]);
+                _minorNumber = numberParts.Length > 1 ? int.Parse(numberParts[1]) : 0;
+                _quelle = parts[2];
+                _betriebsweise = parts.Length == 4 ? parts[3] : string.Empty;
             }
             catch
             {
