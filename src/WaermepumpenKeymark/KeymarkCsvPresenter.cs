@@ -390,9 +390,8 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
         {
             // Finds the label span containing the key, goes up two levels and reads the sibling
             // info-data div. It throws if any step is missing, and the caller's try catches that.
-            string s1 = type_doc.DocumentNode.SelectSingleNode("//span[contains(text(),'" + key + "')]").ParentNode.ParentNode.SelectSingleNode("div[contains(@class, 'info-data')]").InnerText.Trim();
-            s1 = s1.Replace(System.Environment.NewLine, string.Empty);
-            return s1;
+            return type_doc.DocumentNode.SelectSingleNode("//span[contains(text(),'" + key + "')]").ParentNode.ParentNode.SelectSingleNode("div[contains(@class, 'info-data')]").InnerText.Trim()
+                .Replace(System.Environment.NewLine, string.Empty);
         }
 
         #endregion

@@ -237,7 +237,6 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 return;
 
             //Hersteller anlegen
-            IDatabase db = DatabaseAccess.Database;
             // Only the company record is written here. The CSV data is then read again and
             // compared, so the new company is matched by its name.
             FbCompany company = new FbCompany
@@ -250,7 +249,7 @@ namespace QuareTix.GeoTSol.Wartung.WaermepumpenKeymark
                 UpdatedAt =  DateTime.Now,
                 UserDefined = false
             };
-            db.UpdateCompany(company);
+            DatabaseAccess.Database.UpdateCompany(company);
 
             // Reading must come before comparing, because the compare works on the company and
             // product data that this read loads.
