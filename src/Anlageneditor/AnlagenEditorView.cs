@@ -308,7 +308,7 @@ namespace QuareTix.GeoTSol.Wartung.Anlageneditor
 			if (!this.EventsAllowed) return;
 			// Switching radio buttons raises CheckedChanged on both the old and the new button;
 			// only the newly checked one triggers a request.
-			if (sender is RadioButton && !(sender as RadioButton).Checked)
+			if (sender is RadioButton radioButton && !radioButton.Checked)
 			{
 				return;
 			}
