@@ -155,6 +155,8 @@ namespace QuareTix.Drawing
     /// </summary>
     public class Camera
     {
+        private Transformation _worldToScreen;
+
         public Camera(Point3D position, Point3D look, Vector3D up, double fov, Film film)
         {
             Position = position; Look = look; Up = up; FOV = fov; Film = film;
@@ -175,12 +177,14 @@ namespace QuareTix.Drawing
 
         /// <summary>
         /// World to pixel coordinates of the film (Y down); Z of the result is 1 / depth, negative
-        /// behind the camera.
+        /// behind the camera. Built once per camera, which does not change.
         /// </summary>
         public Transformation WorldToScreen
         {
             get
             {
+                if (_worldToScreen != null)
+                    return _worldToScreen;
                 Vector3D r = Right, u = TrueUp, f = Forward, p = (Vector3D)Position;
                 // Camera coordinates: x right, y up, z the depth along the view direction.
                 var view = new Transformation(new double[,]
@@ -198,7 +202,7 @@ namespace QuareTix.Drawing
                     { 0,     0,      0,  1 },
                     { 0,     0,      1,  0 },
                 });
-                return projection * view;
+                return _worldToScreen = projection * view;
             }
         }
 
